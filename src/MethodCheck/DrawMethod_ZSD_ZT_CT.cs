@@ -18,10 +18,7 @@ namespace DrawMethod_ZSD_ZT_CT
         {
             double heigth1 = d["CTH1"];
             double heigth2 = d["CTH2"];
-            double l = d["CTL"];
             double width = d["CTL"] / 2;
-            double width1 = d["CTW1"];
-            double width2 = d["CTW2"];
             double angle = d["a"] * Math.PI / 180;
             double rotateAngle = d["北偏角"] + angle - Math.PI / 2;
             double x1 = d["CTW1"] / Math.Sin(angle);
